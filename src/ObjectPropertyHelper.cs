@@ -1,0 +1,18 @@
+using System.Reflection;
+
+namespace Governance.Utilities
+{
+    public static class ObjectPropertyHelper
+    {
+        /// <summary>
+        /// Looks the property up on the static type T, not the runtime type. It returns null both
+        /// when the property is absent and when its value is null.
+        /// </summary>
+        public static object GetPropertyValue<T>(this T obj, string propertyName)
+        {
+            var piShared = typeof(T).GetProperty(propertyName);
+
+            return piShared != null ? piShared.GetValue(obj, null) : null;
+        }
+    }
+}
