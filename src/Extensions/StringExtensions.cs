@@ -42,12 +42,12 @@ namespace Governance.Utilities.Extensions
 
             //for 'string' fields
             newWhere = fieldNameChanges.Aggregate(newWhere, (current, fieldNameChange) =>
-                Regex.Replace(current, $"(\\(){fieldNameChange.Key}( == null \\? \"\" : ){fieldNameChange.Key}(\\).ToLower\\(\\).Contains\\(\".*\".ToLower\\(\\))",
+                Regex.Replace(current, $"(\\(){fieldNameChange.Key}( == null \\? \"\" : ){fieldNameChange.Key}(\\).ToLower\\(\\).Contains\\(\".*?\".ToLower\\(\\))",
                     $"$1{fieldNameChange.Value}$2{fieldNameChange.Value}$3"));
 
             //uuid
             newWhere = fieldNameChanges.Aggregate(newWhere, (current, fieldNameChange) =>
-                Regex.Replace(current, fieldNameChange.Key + "( = Guid\\(\".*\"\\))", fieldNameChange.Value + "$1"));
+                Regex.Replace(current, "\\b" + fieldNameChange.Key + "( = Guid\\(\".*?\"\\))", fieldNameChange.Value + "$1"));
 
             return newWhere;
         }

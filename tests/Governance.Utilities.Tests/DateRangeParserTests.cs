@@ -22,6 +22,7 @@ namespace Governance.Utilities.Tests
         public void RangeReadsBothSidesAndOpensMissingOnes()
         {
             Assert.Equal((new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)), DateRangeParser.Parse("[01/03/2024,31 Mar 2024]"));
+            Assert.Equal((new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)), DateRangeParser.Parse("[01/03/2024, 31/03/2024]"));
             Assert.Equal((new DateTime(2024, 3, 1), DateTime.MaxValue), DateRangeParser.Parse("[01/03/2024]"));
             Assert.Equal((DateTime.MinValue, DateTime.MaxValue), DateRangeParser.Parse("[soon,later]"));
         }

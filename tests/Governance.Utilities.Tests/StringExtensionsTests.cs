@@ -24,6 +24,10 @@ namespace Governance.Utilities.Tests
             Assert.Equal("CentreId = Guid(\"1e028388-7095-4f02-9bb7-1baf665c9a12\")",
                 "Id = Guid(\"1e028388-7095-4f02-9bb7-1baf665c9a12\")".ConvertWhereFilters(changes));
             Assert.Equal("Name == \"ab\" && Id > 3", "Name == \"ab\" && Id > 3".ConvertWhereFilters(changes));
+            Assert.Equal("(CentreName == null ? \"\" : CentreName).ToLower().Contains(\"a\".ToLower()) && (CentreName == null ? \"\" : CentreName).ToLower().Contains(\"b\".ToLower())",
+                "(Name == null ? \"\" : Name).ToLower().Contains(\"a\".ToLower()) && (Name == null ? \"\" : Name).ToLower().Contains(\"b\".ToLower())".ConvertWhereFilters(changes));
+            Assert.Equal("ParentId = Guid(\"a\") || CentreId = Guid(\"b\") || CentreId = Guid(\"c\")",
+                "ParentId = Guid(\"a\") || Id = Guid(\"b\") || Id = Guid(\"c\")".ConvertWhereFilters(changes));
             Assert.Equal(string.Empty, ((string)null).ConvertWhereFilters(changes));
             Assert.Equal(string.Empty, "  ".ConvertWhereFilters(changes));
         }

@@ -63,7 +63,7 @@ namespace GA.Shared.Utilities
 
             // A comma inside a date such as "Mar 1, 2024" would split it wrongly, which is why
             // only comma-free formats are listed.
-            var parts = dateRange.Trim('[', ']').Split(',');
+            var parts = dateRange.Trim('[', ']').Split(',', StringSplitOptions.TrimEntries);
             var fromIsOk = parts.Any() && DateTime.TryParseExact(parts[0],
                 new[] { "dd/MM/yyyy", "dd/MM/yy", "dd MMM yy", "dd MMM yyyy", DateFormats.ShortDateFormat }, CultureInfo.InvariantCulture, DateTimeStyles.None, out from);
             if (!fromIsOk)
