@@ -347,7 +347,7 @@ namespace Governance.Utilities.Excel
             
             var font = CreteDefautltFont(workbook);
             font.IsBold = styleSettings.IsBold;
-            font.FontHeightInPoints = styleSettings.FontSize != null ? styleSettings.FontSize.GetValueOrDefault() : font.FontHeightInPoints;
+            font.FontHeightInPoints = styleSettings.FontSize ?? font.FontHeightInPoints;
             font.FontName = !string.IsNullOrEmpty(styleSettings.FontName) ? styleSettings.FontName : font.FontName;
 
             // Only zero decimal places sets a format, "0", which shows whole numbers. Any other

@@ -74,7 +74,7 @@ namespace GA.Shared.Utilities
             if (!toIsOk)
                 toIsOk = (parts.Length > 1 && DateTime.TryParse(parts[1], out to));
 
-            return (fromIsOk ? from : new DateTime?(DateTime.MinValue), toIsOk ? to : new DateTime?(DateTime.MaxValue));
+            return (fromIsOk ? from : DateTime.MinValue, toIsOk ? to : DateTime.MaxValue);
         }
     }
 }
