@@ -276,7 +276,7 @@ namespace Governance.Utilities.Excel
         /// </summary>
         public static ICellStyle CreateHyperLinkCellStyle(IWorkbook workbook)
         {
-            var cellStyle = (XSSFCellStyle)CreateRegularCellStyle(workbook);
+            var cellStyle = CreateRegularCellStyle(workbook);
             
             var font = CreteDefautltFont(workbook);
             font.Color = IndexedColors.Blue.Index;

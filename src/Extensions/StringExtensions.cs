@@ -14,11 +14,10 @@ namespace Governance.Utilities.Extensions
         /// </summary>
         public static string WithWOSTQueryParameters(this string requestUri, string where, string orderBy, int? skip, int? take) 
         {
-            string query = requestUri.WithQueryParameter("where", where).
+            return requestUri.WithQueryParameter("where", where).
                 WithQueryParameter("orderBy", orderBy).
                 WithQueryParameter("skip", skip.ToString()).
                 WithQueryParameter("take", take.ToString());
-            return query;
         }
         /// <summary>
         /// Conditional request with optional parameter.
