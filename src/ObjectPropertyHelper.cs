@@ -10,9 +10,9 @@ namespace Governance.Utilities
         /// </summary>
         public static object GetPropertyValue<T>(this T obj, string propertyName)
         {
-            var piShared = typeof(T).GetProperty(propertyName);
+            var propertyInfo = typeof(T).GetProperty(propertyName);
 
-            return piShared != null ? piShared.GetValue(obj, null) : null;
+            return propertyInfo != null ? propertyInfo.GetValue(obj, null) : null;
         }
     }
 }
